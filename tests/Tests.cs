@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using InterviewTest;
 using Xunit;
@@ -20,5 +21,19 @@ public class Tests
     {
         Assert.True(new Data().ContainsUppercase("abC"));
         Assert.False(new Data().ContainsUppercase("abc"));
+    }
+
+    [Fact]
+    public void GetDataset()
+    {
+        var data = new Data();
+        data.GetDataset("DROP TABLE IF EXISTS t", false);
+        data.GetDataset("CREATE TABLE t (a, b)", false);
+        Assert.False(data.GetDataset("INSERT INTO t VALUES (1, 'x'), (2, NULL)", false).HasData());
+        data.GetDataset("CREATE VIEW IF NOT EXISTS v AS SELECT * FROM t", false);
+        var ds = data.GetDataset("v", true);
+        Assert.True(ds.HasData());
+        Assert.Equal("2", ds.Tables[0].Rows[1]["a"]);
+        Assert.Throws<SqlException>(() => data.GetDataset("SELECT * FROM missing", false));
     }
 }
