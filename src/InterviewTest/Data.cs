@@ -51,6 +51,6 @@ public class Data
 
     public bool ContainsUppercase(string Value)
     {
-        return Value.Any(x => char.IsUpper(x));
+        return Value.Any(char.IsUpper);
     }
 }
